@@ -1,0 +1,22 @@
+using System;
+
+using i.LightSite.Web.Base;
+
+namespace dranenor
+{
+    public partial class Default : BaseHtmlTextPage
+    {
+        public Default()
+        {
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.ExceptionMgrDisplayInfoControl = this.emDisplayInfo;
+
+            if ((base.CurrentUser != null) && base.CurrentUser.SysAdmin)
+                this.lvPageData.Visible = true;
+            base.OnInit(e);
+        }
+    }
+}

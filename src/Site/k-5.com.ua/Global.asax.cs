@@ -1,0 +1,11 @@
+using i.LightSite.Web.Base;
+
+namespace dranenor
+{
+    public class Global : GlobalAsaxBase
+    {
+        public Global()
+        {
+        }
+    }
+}
