@@ -1,0 +1,8 @@
+<%@ Page MasterPageFile="~/MasterPages/Main.master" Inherits="dranenor.Articles" Title="Статьи" %>
+<asp:Content ContentPlaceHolderID="cphMain" runat="server">
+<i:emDisplayInfo ID="emDisplayInfo" runat="server" />
+<i:ContentHtmlText ID="imgBl" runat="server" />
+<i:ContentHtmlText ID="titlePages" runat="server" />
+<i:ContentLine ID="ArticlessBl" runat="server" />
+<asp:LoginView ID="lvPageData" runat="server" Visible="false"><LoggedInTemplate><div id="pageData"><%= Title %></div></LoggedInTemplate></asp:LoginView>
+</asp:Content>

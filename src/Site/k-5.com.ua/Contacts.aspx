@@ -1,0 +1,9 @@
+<%@ Page MasterPageFile="~/MasterPages/Main.master" Inherits="dranenor.Contacts" Title="Контакты" %>
+<asp:Content ContentPlaceHolderID="cphMain" runat="server">
+<i:emDisplayInfo ID="emDisplayInfo" runat="server" />
+<i:ContentHtmlText ID="imgBl" runat="server" />
+<i:ContentHtmlText ID="titlePages" runat="server" />
+<i:ContentHtmlText ID="contactsBlockTextLeft" runat="server" />
+<i:ContentHtmlText ID="contactsBlockTextRight" runat="server" />
+<asp:LoginView ID="lvPageData" runat="server" Visible="false"><LoggedInTemplate><div id="pageData"><%= Title %></div></LoggedInTemplate></asp:LoginView>
+</asp:Content>
