@@ -49,6 +49,41 @@ public class SiteTests
         Assert.Contains("src='Scripts/jquery-1.11.3.min.js'", head);
         Assert.Contains("src='Scripts/jquery-migrate-1.2.1.min.js'", head);
         Assert.Contains(Name(html, "bSendFeedback"), html);
+        Assert.Contains("<a href=\"Contacts.aspx\">", html);
+        Assert.Contains("<a href=\"TextPages.aspx?id=2\">", html);
+        Assert.Contains("Пн–Пт 8–20", html);
+        Assert.Contains("ул. Садовая, 12<br />", html);
+    }
+
+    [Fact]
+    public async Task HomePageShowsSlidesAndText()
+    {
+        var html = await Get("Default.aspx");
+        Assert.Contains("<h3>Клиника К-5</h3> Лечим всей семьёй", html);
+        Assert.Contains("<h3>Диагностика</h3>", html);
+        Assert.Contains("Добро пожаловать", html);
+    }
+
+    [Theory]
+    [InlineData("Articles.aspx", "ArticlesDetails", "прививку", "Витамин D")]
+    [InlineData("Collective.aspx", "CollectiveDetails", "стаж 20", "стаж 15")]
+    public async Task ListLeadsToDetailsPages(string list, string details, string first, string second)
+    {
+        var links = Regex.Matches(await Get(list), details + @"\.aspx\?id=\d+").Select(m => m.Value).ToList();
+        Assert.Equal(2, links.Count);
+        var firstPage = await Get(links[0]);
+        var secondPage = await Get(links[1]);
+        Assert.Contains(first, firstPage);
+        Assert.DoesNotContain(second, firstPage);
+        Assert.Contains(second, secondPage);
+    }
+
+    [Fact]
+    public async Task TextPageShowsTheTextOfItsId()
+    {
+        Assert.Contains("Терапия", await Get("TextPages.aspx?id=1"));
+        Assert.DoesNotContain("Терапия", await Get("TextPages.aspx?id=2"));
+        Assert.DoesNotContain("Терапия", await Get("TextPages.aspx?id=404"));
     }
 
     [Fact]
