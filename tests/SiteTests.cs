@@ -92,4 +92,48 @@ public class SiteTests
         Assert.Contains("jQuery v1.11.3", await Get("Scripts/jquery-1.11.3.min.js"));
         Assert.Contains("jQuery Migrate v1.2.1", await Get("Scripts/jquery-migrate-1.2.1.min.js"));
     }
+
+    static readonly string[] Fields = { "tbName", "tbPhone", "tbEmail", "tbData", "tbTime", "tbComments" };
+    static readonly string[] Values = { "Иван Петренко", "0501234567", "ivan@example.com", "12.12.2026", "10:30", "first visit" };
+    const string Sent = "alert('Спасибо! Ваша заявка отправлена.');";
+
+    async Task<string> SendForm() =>
+        await PostBack("Contacts.aspx", await Get("Contacts.aspx"), Fields.Zip(Values).Append(("bSendFeedback", "x")).ToArray());
+
+    // Decodes the mail's =?utf-8?Q?...?= words.
+    static string DecodeWords(string text) => Regex.Replace(text, @"=\?utf-8\?Q\?(.*?)\?=", word => Encoding.UTF8.GetString(
+        Regex.Matches(word.Groups[1].Value, "=..|.").Select(c => c.Length == 3 ? Convert.ToByte(c.Value[1..], 16) : (byte)c.Value[0]).ToArray()));
+
+    [Fact]
+    public async Task FormMailsTheRequestAndEmptiesItself()
+    {
+        var maildir = Path.Combine(Directory.CreateTempSubdirectory().FullName, "mail");
+        using var smtp = Process.Start("/usr/bin/python3", "-m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox " + maildir);
+        try
+        {
+            while (true)
+                try { using var tcp = new TcpClient("127.0.0.1", 2525); break; }
+                catch (SocketException) { await Task.Delay(100); }
+            var html = await SendForm();
+            Assert.Contains(Sent, html);
+            Assert.All(Values, value => Assert.DoesNotContain(value, html));
+            var mail = File.ReadAllText(Assert.Single(Directory.GetFiles(maildir + "/new")));
+            var end = mail.IndexOf("\n\n");
+            var headers = DecodeWords(mail[..end]);
+            Assert.Contains("To: clinic@k-5.com.ua", headers);
+            Assert.Contains("From: \"Сайт k-5.com.ua\" <site@k-5.com.ua>", headers);
+            Assert.Contains("Subject: Запись на приём", headers);
+            var body = Encoding.UTF8.GetString(Convert.FromBase64String(mail[end..]));
+            Assert.Equal(Values, body.Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(line => line[(line.IndexOf(": ") + 2)..]));
+        }
+        finally { smtp.Kill(); }
+    }
+
+    [Fact]
+    public async Task FormShowsTheFatalErrorWithoutSmtpServer()
+    {
+        var html = await SendForm();
+        Assert.Contains("Не удалось отправить заявку.", html);
+        Assert.DoesNotContain(Sent, html);
+    }
 }
