@@ -19,8 +19,8 @@ public class SiteTests
         return await response.Content.ReadAsStringAsync();
     }
 
-    // The full name of a control, from the end of its name.
-    static string Name(string html, string name) => Regex.Match(html, @"ctl00\$[\w$]*\$" + name).Value;
+    // The full name of a control, or of the first one inside it, from its ID.
+    static string Name(string html, string id) => Regex.Match(html, @"ctl00\$[\w$]*\$" + id + @"[\w$]*").Value;
 
     // Posts the page back with its hidden fields and the given ones.
     async Task<string> PostBack(string url, string html, params (string name, string value)[] fields)
@@ -135,5 +135,21 @@ public class SiteTests
         var html = await SendForm();
         Assert.Contains("Не удалось отправить заявку.", html);
         Assert.DoesNotContain(Sent, html);
+    }
+
+    [Fact]
+    public async Task OnlyTheSignedInAdministratorSeesPageData()
+    {
+        var html = await Get("Default.aspx");
+        Assert.DoesNotContain("pageData", html);
+        html = await PostBack("Default.aspx", html, ("UserName", "admin"), ("Password", "wrong"), ("LoginButton", "Log In"));
+        Assert.Contains("Your login attempt was not successful", html);
+        Assert.DoesNotContain("pageData", html);
+        html = await PostBack("Default.aspx", html, ("UserName", "admin"), ("Password", "k5-admin"), ("LoginButton", "Log In"));
+        Assert.Contains("<div id=\"pageData\">Главная</div>", html);
+        Assert.Contains("<div id=\"pageData\">Статьи</div>", await Get("Articles.aspx"));
+        html = await PostBack("Default.aspx", html, ("__EVENTTARGET", Name(html, "logout")));
+        Assert.DoesNotContain("pageData", html);
+        Assert.Contains(Name(html, "LoginButton"), html);
     }
 }
