@@ -36,7 +36,7 @@ namespace i.LightSite.Data.Types.Interfaces
 
 namespace i.LightSite.ExceptionManager
 {
-    /// <summary>Shows the message it is given, once; nothing when it has none.</summary>
+    // Shows the message it is given, once; nothing when it has none.
     public class emDisplayInfo : Literal
     {
         public emDisplayInfo()
@@ -60,7 +60,6 @@ namespace i.LightSite.Web.Base
 
     public class BaseMasterPage : MasterPage
     {
-        /// <summary>Signs in against the administrator accounts in Web.config.</summary>
         protected void Login_Authenticate(object sender, AuthenticateEventArgs e)
         {
             Login login = (Login)sender;
@@ -77,13 +76,11 @@ namespace i.LightSite.Web.Base.BaseControls
 {
     public class BaseViewControl<T> : UserControl
     {
-        /// <summary>The control's resource from its App_LocalResources file.</summary>
         public string GetLocalizationString(string key)
         {
             return (string)GetLocalResourceObject(key);
         }
 
-        /// <summary>Shows the message in the control's emDisplayInfo and traces the error.</summary>
         public void DisplayFatalError(MethodBase method, Exception exception, string message)
         {
             Trace.Warn(method.DeclaringType + "." + method.Name, message, exception);
@@ -94,11 +91,9 @@ namespace i.LightSite.Web.Base.BaseControls
 
 namespace i.LightSite.Web.Controls.SkinedControl
 {
-    /// <summary>
-    /// A content control. Its entry is the element Content.xml/c/{template}/{ID}, where {template} is the
-    /// file name of the page or master that declares the control, whose id attribute is the page's ?id=
-    /// (a master's controls have none) or that has no id attribute; the first such element counts.
-    /// </summary>
+    // A content control. Its entry is the first element Content.xml/c/{template}/{ID}, where {template} is the
+    // file name of the page or master that declares the control, whose id attribute is the page's ?id=
+    // (a master's controls have none) or that has no id attribute.
     public abstract class SkinedControl : Control
     {
         static XElement content;
@@ -142,7 +137,7 @@ namespace i.LightSite.Web.Controls.ContentHtmlText
 
 namespace i.LightSite.ContentLine.Controls.ContentLine
 {
-    /// <summary>Entries &lt;i id="N" title="..."&gt;short text&lt;/i&gt;, each linking to the details page named by the list's page attribute.</summary>
+    // Entries <i id="N" title="...">short text</i>, each linking to the details page named by the list's page attribute.
     public class ContentLine : SkinedControl
     {
         protected override void Render(HtmlTextWriter writer, XElement data)

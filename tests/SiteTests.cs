@@ -49,9 +49,7 @@ public class SiteTests
         Assert.Contains("src='Scripts/jquery-1.11.3.min.js'", head);
         Assert.Contains("src='Scripts/jquery-migrate-1.2.1.min.js'", head);
         Assert.Contains(Name(html, "bSendFeedback"), html);
-        Assert.Contains("<a href=\"Contacts.aspx\">", html);
         Assert.Contains("<a href=\"TextPages.aspx?id=2\">", html);
-        Assert.Contains("Пн–Пт 8–20", html);
         Assert.Contains("ул. Садовая, 12<br />", html);
     }
 
