@@ -6,10 +6,6 @@ namespace dranenor
 {
     public partial class Articles : BaseHtmlTextPage
     {
-        public Articles()
-        {
-        }
-
         protected override void OnInit(EventArgs e)
         {
             base.ExceptionMgrDisplayInfoControl = this.emDisplayInfo;

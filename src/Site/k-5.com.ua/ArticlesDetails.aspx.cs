@@ -6,10 +6,6 @@ namespace dranenor
 {
     public partial class ArticlesDetails : BaseHtmlTextPage
     {
-        public ArticlesDetails()
-        {
-        }
-
         protected override void OnInit(EventArgs e)
         {
             base.ExceptionMgrDisplayInfoControl = this.emDisplayInfo;

@@ -6,10 +6,6 @@ namespace dranenor
 {
     public partial class Collective : BaseHtmlTextPage
     {
-        public Collective()
-        {
-        }
-
         protected override void OnInit(EventArgs e)
         {
             base.ExceptionMgrDisplayInfoControl = this.emDisplayInfo;

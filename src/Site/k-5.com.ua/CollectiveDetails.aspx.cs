@@ -7,10 +7,6 @@ namespace dranenor
 {
     public partial class CollectiveDetails : BaseHtmlTextPage
     {
-        public CollectiveDetails()
-        {
-        }
-
         protected override void OnInit(EventArgs e)
         {
             base.ExceptionMgrDisplayInfoControl = this.emDisplayInfo;

@@ -6,10 +6,6 @@ namespace dranenor
 {
     public partial class Contacts : BaseHtmlTextPage
     {
-        public Contacts()
-        {
-        }
-
         protected override void OnInit(EventArgs e)
         {
             base.ExceptionMgrDisplayInfoControl = this.emDisplayInfo;

@@ -6,10 +6,6 @@ namespace dranenor
 {
     public partial class Default : BaseHtmlTextPage
     {
-        public Default()
-        {
-        }
-
         protected override void OnInit(EventArgs e)
         {
             base.ExceptionMgrDisplayInfoControl = this.emDisplayInfo;

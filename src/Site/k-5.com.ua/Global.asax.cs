@@ -4,8 +4,5 @@ namespace dranenor
 {
     public class Global : GlobalAsaxBase
     {
-        public Global()
-        {
-        }
     }
 }

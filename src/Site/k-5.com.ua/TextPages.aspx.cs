@@ -6,10 +6,6 @@ namespace dranenor
 {
     public partial class TextPages : BaseHtmlTextPage
     {
-        public TextPages()
-        {
-        }
-
         protected override void OnInit(EventArgs e)
         {
             base.ExceptionMgrDisplayInfoControl = this.emDisplayInfo;
