@@ -24,7 +24,7 @@ namespace dranenor.MasterPages
             // Добавление jQuery Migrate, обеспечивающего совместимость с устаревшими плагинами
             lit.Text = string.Format("{1}<script type='text/javascript' src='{0}'></script>", this.Page.ResolveClientUrl("~/Scripts/jquery-migrate-1.2.1.min.js"), lit.Text);
 
-            // Добавдение объявленного выше литерала в заголовок страницы
+            // Добавление объявленного выше литерала в заголовок страницы
             this.Page.Header.Controls.Add(lit);
 
             base.OnInit(e);
